@@ -108,6 +108,17 @@ public partial class RMScript : RandomMap
     }
 
     /// <summary>
+    /// The civ's prefix. A civ name missing from m_CivNameArray gets an empty prefix.
+    /// </summary>
+    private string Core_GetCivPrefix(string strCiv)
+    {
+        int CivArrayIndex = System.Array.LastIndexOf(m_CivNameArray, strCiv);
+        if (CivArrayIndex < 0) { Info("UtilsCH Core_GetCivPrefix: Invalid civ [" + strCiv + "]... No prefix"); return ""; }
+
+        return m_CivPrefixArray[CivArrayIndex];
+    }
+
+    /// <summary>
     /// Builds a trigger that sets TechStatus on the player's age, misc and champion techs from the
     /// levels in Data. A negative DesiredCivArrayIndex means the player's own civ is used.
     /// </summary>
@@ -306,6 +317,11 @@ public partial class RMScript : RandomMap
         m_CurrentCHTriggerIndex++;
     }
 
+    public void UtilsCH_SetTechStatus(int PlayerID, TechLevelSet Data, int nReqAge, float nDelay, int TechStatus, int DesiredCivArrayIndex, bool bAutoGrantedOnly, bool bChampionUpgradesOnly)
+    {
+        Core_SetTechStatus(PlayerID, Data, nReqAge, nDelay, TechStatus, DesiredCivArrayIndex, bAutoGrantedOnly, bChampionUpgradesOnly);
+    }
+
     /// <summary>
     /// Creates a trigger that unforbids the civ's SubType building and its units up to AgeCap. A
     /// negative CivArrayIndex means the player's civ is used.
@@ -354,6 +370,11 @@ public partial class RMScript : RandomMap
             }
         }
         m_CurrentCHTriggerIndex++;
+    }
+
+    public void UtilsCH_EnableFactoryAndUnits(int PlayerID, int CivArrayIndex, int AgeCap, FactorySubType SubType)
+    {
+        Core_EnableFactoryAndUnits(PlayerID, CivArrayIndex, AgeCap, SubType);
     }
 
     public bool UtilsCH_IsCivMatching(int PlayerID, int CivID)
@@ -634,6 +655,11 @@ public partial class RMScript : RandomMap
         if (CivArrayIndex < 0) { Info("UtilsCH_GetSkirmishHighResourcesUnit: Invalid CivArrayIndex... Forcing to Value 0"); CivArrayIndex = 0; }
 
         return (Core_GetCivPrefix(strCompareCiv) + m_CONVERTING_PRIEST_UNITS[CivArrayIndex]);
+    }
+
+    public string UtilsCH_GetPlayerCivUnitBySuffix(int PlayerID, string strSuffix)
+    {
+        return (Core_GetCivPrefix(GetPlayerCiv(PlayerID)) + strSuffix);
     }
 
     /// <summary>
