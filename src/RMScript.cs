@@ -155,7 +155,7 @@ public partial class RMScript : RandomMap
         // Every later TriggerCondition and TriggerEffect call goes to this trigger until another
         // one is created. The index suffix keeps the name unique for repeated calls with the same
         // player and status.
-        int ArbitraryIndex = CreateTrigger("UtilsCH_SETTECH_P" + PlayerID + "_STATUS_" + TechStatus + "_" + m_CurrentCHTriggerIndex);   //Used later if need sub-trigger
+        int MainTriggerIndex = CreateTrigger("UtilsCH_SETTECH_P" + PlayerID + "_STATUS_" + TechStatus + "_" + m_CurrentCHTriggerIndex);   //Used later if need sub-trigger
 
         // Only a delay above zero adds a timer. Zero or a negative delay runs the trigger at once.
         if (nDelay > 0)
@@ -293,7 +293,7 @@ public partial class RMScript : RandomMap
             // nReqAge is clamped to 2..4 at this point, so the index is 0..2.
             int nTechAge = m_TechData_Age[CivArrayIndex, nReqAge - 2];
             TriggerCondition_TechStatusEquals(PlayerID, nTechAge, m_TechStatusActive);
-            TriggerEffect_FireEvent(ArbitraryIndex);
+            TriggerEffect_FireEvent(MainTriggerIndex);
         }
 
         //ELSE (not firing the AgeReq trigger above) FALL THROUGH AUTOMATICALLY UNLOCK THE SETTECH_P trigger via the parent trigger running immediately...
