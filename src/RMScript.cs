@@ -422,7 +422,7 @@ public partial class RMScript : RandomMap
         return(UtilsCH_GetCivUnitByClassAndRole(PlayerID, nClass, UnitRoleType.Any, true));
     }
 
-    public string UtilsCH_GetCivUnitByClassAndRole(int PlayerID, UnitClassType nClass, UnitRoleType nRole, bool nDefaultToSameClass)
+    public string UtilsCH_GetCivUnitByClassAndRole(int PlayerID, UnitClassType nClass, UnitRoleType nRole, bool bDefaultToSameClass)
     {
         string strCompareCiv = GetPlayerCiv(PlayerID);
         int CivArrayIndex = System.Array.LastIndexOf(m_CivNameArray, strCompareCiv);
@@ -437,7 +437,7 @@ public partial class RMScript : RandomMap
         }
 
         // The search runs class plus role first, then one of them alone, then the other.
-        // nDefaultToSameClass picks which single match is tried first.
+        // bDefaultToSameClass picks which single match is tried first.
         System.Predicate<UnitTechInfo> UnitIsRightClassAndRightRole = delegate (UnitTechInfo u) { return u.UnitClass == nClass && u.UnitRole == nRole; };
         // A class-only match leaves out advisor units, and a role-only match leaves out ships.
         System.Predicate<UnitTechInfo> UnitIsRightClass = delegate (UnitTechInfo u) { return u.UnitClass == nClass && u.UnitRole != UnitRoleType.AdvisorUnit; }; // we don't want an Advisor unit
@@ -451,7 +451,7 @@ public partial class RMScript : RandomMap
         else
         {
             //No candidate matched Class and Role	
-            System.Predicate<UnitTechInfo> UnitIsRightClass_Or_Right_Role = nDefaultToSameClass ? UnitIsRightClass : UnitIsRightRole;
+            System.Predicate<UnitTechInfo> UnitIsRightClass_Or_Right_Role = bDefaultToSameClass ? UnitIsRightClass : UnitIsRightRole;
             UnitList = m_MILITARY_UNITS[CivArrayIndex].FindAll(UnitIsRightClass_Or_Right_Role);
             if (UnitList.Count > 0)
             {
@@ -460,7 +460,7 @@ public partial class RMScript : RandomMap
             else
             {
                 //No candidate matched Class (or Role) either
-                UnitIsRightClass_Or_Right_Role = nDefaultToSameClass ? UnitIsRightRole : UnitIsRightClass;
+                UnitIsRightClass_Or_Right_Role = bDefaultToSameClass ? UnitIsRightRole : UnitIsRightClass;
                 UnitList = m_MILITARY_UNITS[CivArrayIndex].FindAll(UnitIsRightClass_Or_Right_Role);
                 if (UnitList.Count > 0)
                 {
