@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The civ data tables of the UtilsCH helpers. Every table has one row per civ, in the order of
-/// m_CivNameArray and CiDefines.
+/// m_CivNameArray and CivDefines.
 /// </summary>
 public partial class RMScript : RandomMap
 {

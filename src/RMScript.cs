@@ -232,15 +232,15 @@ public partial class RMScript : RandomMap
                 }
             }
             // These civ-specific techs are always made active, whatever TechStatus was passed in.
-            if ((CivArrayIndex == (int)CiDefines.Egyptians) && (Data.ECO_TechLevel > 1))
+            if ((CivArrayIndex == (int)CivDefines.Egyptians) && (Data.ECO_TechLevel > 1))
             {
                 TriggerEffect_SetTechStatus(PlayerID, 931, m_TechStatusActive);
             }
-            if ((CivArrayIndex == (int)CiDefines.Indians) && (Data.ECO_TechLevel > 1))
+            if ((CivArrayIndex == (int)CivDefines.Indians) && (Data.ECO_TechLevel > 1))
             {
                 TriggerEffect_SetTechStatus(PlayerID, 1069, m_TechStatusActive);
             }
-            if ((CivArrayIndex == (int)CiDefines.Egyptians) && (Data.SPC_TechLevel > 2))
+            if ((CivArrayIndex == (int)CivDefines.Egyptians) && (Data.SPC_TechLevel > 2))
             {
                 TriggerEffect_SetTechStatus(PlayerID, 930, m_TechStatusActive);
             }

@@ -16,7 +16,7 @@ public enum MiscTechType
 /// The civs, each value equal to its row in the civ tables. Row 0 is what an unknown civ falls
 /// back to.
 /// </summary>
-public enum CiDefines
+public enum CivDefines
 {
     Greeks = 0,
     Egyptians = 1,

@@ -103,9 +103,9 @@ public class RMScriptTests
     public void IsCivMatchingComparesTheCivRow()
     {
         RMScript script = Script("Egyptians", "Atlanteans");
-        Assert.True(script.UtilsCH_IsCivMatching(1, (int)CiDefines.Egyptians));
-        Assert.False(script.UtilsCH_IsCivMatching(1, (int)CiDefines.Greeks));
-        Assert.False(script.UtilsCH_IsCivMatching(2, (int)CiDefines.Greeks));
+        Assert.True(script.UtilsCH_IsCivMatching(1, (int)CivDefines.Egyptians));
+        Assert.False(script.UtilsCH_IsCivMatching(1, (int)CivDefines.Greeks));
+        Assert.False(script.UtilsCH_IsCivMatching(2, (int)CivDefines.Greeks));
     }
 
     [Fact]
@@ -217,8 +217,8 @@ public class RMScriptTests
     [Fact]
     public void TechTriggerActivatesTheStartTechOfAnotherCiv()
     {
-        Assert.Equal(SetTech(2, 300), TechEffects("Greeks", Levels(1, 0), (int)CiDefines.Indians));
-        Assert.Empty(TechEffects("Greeks", Levels(1, 0), (int)CiDefines.Greeks));
+        Assert.Equal(SetTech(2, 300), TechEffects("Greeks", Levels(1, 0), (int)CivDefines.Indians));
+        Assert.Empty(TechEffects("Greeks", Levels(1, 0), (int)CivDefines.Greeks));
     }
 
     [Fact]
@@ -255,6 +255,6 @@ public class RMScriptTests
         Assert.Equal(new[] { "Gr_Bldg_Barracks" }, EnableEffects("Greeks", -1, 0, FactorySubType.INF01));
         Assert.Equal(new[] { "Gr_Bldg_Barracks", "Gr_Inf_Spearman", "Gr_Inf_Hoplite" }, EnableEffects("Greeks", -1, 2, FactorySubType.INF01));
         Assert.Equal(new[] { "Gr_Bldg_Barracks", "Gr_Inf_Spearman", "Gr_Inf_Hoplite", "Gr_Inf_Peltast" }, EnableEffects("Greeks", -1, 9, FactorySubType.INF01));
-        Assert.Equal(new[] { "Eg_Bldg_GuardHouse", "Eg_Inf_Medjay" }, EnableEffects("Greeks", (int)CiDefines.Egyptians, 3, FactorySubType.INF02));
+        Assert.Equal(new[] { "Eg_Bldg_GuardHouse", "Eg_Inf_Medjay" }, EnableEffects("Greeks", (int)CivDefines.Egyptians, 3, FactorySubType.INF02));
     }
 }
